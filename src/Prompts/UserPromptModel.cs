@@ -3,7 +3,6 @@
  * purchase start as an empty list.
  */
 using MelroTra.Catadria.Base;
-using MelroTra.Catadria.Users;
 
 namespace MelroTra.Catadria.Prompts;
 
