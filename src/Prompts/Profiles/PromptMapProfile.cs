@@ -35,6 +35,8 @@ public class PromptMapProfile : Profile
     .ForMember(dest => dest.Agent, opt => opt.Ignore())
     .ForMember(dest => dest.PromptCategories, opt => opt.Ignore()); // Ignore categories
 
+    CreateMap<PromptReviewModel, PromptReviewViewModel>().ReverseMap();
+
     // ReverseMap adds the view-to-entity direction, and the ForMember after it ignores Prompt
     // there too, so the nested prompt is dropped both ways. Conversations and
     // UserPromptConversations have different names, so neither direction copies them.
