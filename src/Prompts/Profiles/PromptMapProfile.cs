@@ -28,8 +28,8 @@ public class PromptMapProfile : Profile
     // PromptCategories holds link rows in the entity but CategoryViewModel items in the view, so
     // it is skipped rather than mapped.
     CreateMap<PromptModel, PromptViewModel>()
-    .ForMember(src => src.PromptCategories, opt => opt.Ignore())
-    .ForMember(src => src.Agent, opt => opt.Ignore()); // Ignore categories
+    .ForMember(dest => dest.PromptCategories, opt => opt.Ignore())
+    .ForMember(dest => dest.Agent, opt => opt.Ignore()); // Ignore categories
 
     CreateMap<PromptViewModel, PromptModel>()
     .ForMember(dest => dest.Agent, opt => opt.Ignore())
