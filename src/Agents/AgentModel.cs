@@ -3,7 +3,6 @@
  * of each prompt's required agent link.
  */
 using System.Collections.Generic;
-using System.Numerics;
 using MelroTra.Catadria.Base;
 using MelroTra.Catadria.Prompts;
 

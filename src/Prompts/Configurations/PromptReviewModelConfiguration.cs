@@ -5,7 +5,6 @@
  */
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
-using MelroTra.Catadria.Prompts.Configurations;
 
 namespace MelroTra.Catadria.Prompts.Configurations
 {
